@@ -22,10 +22,10 @@ namespace DesperadoBands
 
     private void GlobalEventManager_onCharacterDeathGlobal(DamageReport report)
         {
-            // The casts to UnityEngine.Object make these checks use Unity's null test, so a
+            // These checks use Unity's null test, so a
             // destroyed attacker object counts as missing and the handler leaves before touching
             // it.
-            if (!(bool)(UnityEngine.Object)report.attacker || !(bool)(UnityEngine.Object)report.attackerBody)
+            if (!report.attacker || !report.attackerBody)
             {
                 return;
             }
@@ -41,7 +41,7 @@ namespace DesperadoBands
             // Only kills whose damage carries the Rings proc flag add a stack here.
             if (report.damageInfo.procChainMask.HasProc(ProcType.Rings))
             {
-                if ((bool)(UnityEngine.Object)attackerBody.skillLocator && (bool)attackerBody.skillLocator.special)
+                if (attackerBody.skillLocator && attackerBody.skillLocator.special)
                 {
                     int skillSlotIndex = attackerBody.skillLocator.GetSkillSlotIndex(attackerBody.skillLocator.special);
                     GenericSkill skillAtIndex = attackerBody.skillLocator.GetSkillAtIndex(skillSlotIndex);
