@@ -33,7 +33,7 @@ namespace DesperadoBands
 
             // Contains rather than equality, so spawned instances whose names carry a suffix such
             // as "(Clone)" still match.
-            if (!(attackerBody.name.Contains("Bandit2Body")))
+            if (!attackerBody.name.Contains("Bandit2Body"))
             {
                 return;
             }
